@@ -182,7 +182,7 @@ namespace AlvoZa
                                         HilfAvg(i, m, d);
                                     }
                                 }
-                                d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y + picHeight);
+                                d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y - picHeight);
                                 if (e == 6 || e == 7)
                                 {
                                     if (d > 0)
@@ -190,7 +190,7 @@ namespace AlvoZa
                                         HilfAvg(i, m, d);
                                     }
                                 }
-                                d = teilchen[i].IsInR(teilchen[m].X - picWidth, teilchen[m].Y + picHeight);
+                                d = teilchen[i].IsInR(teilchen[m].X - picWidth, teilchen[m].Y - picHeight);
                                 if (e == 8 && d > 0)
                                 {
                                     HilfAvg(i, m, d);
@@ -251,7 +251,7 @@ namespace AlvoZa
                         {
                             if (m != -1)
                             {
-                                int d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y - picHeight);
+                                int d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y + picHeight);
                                 if (e == 0 || e == 1)
                                 {
                                     if (d > 0)
@@ -259,7 +259,7 @@ namespace AlvoZa
                                         HilfAvg(i, m, d);
                                     }
                                 }
-                                d = teilchen[i].IsInR(teilchen[m].X - picWidth, teilchen[m].Y - picHeight);
+                                d = teilchen[i].IsInR(teilchen[m].X - picWidth, teilchen[m].Y + picHeight);
                                 if (e == 2 && d > 0)
                                 {
                                     HilfAvg(i, m, d);
@@ -287,7 +287,7 @@ namespace AlvoZa
                 {
                     // This covers the bottom edge without the corners. The first three offsets
                     // point to the three cells of row 0 above and below in wrapped terms, so their
-                    // neighbours are shifted up by picHeight.
+                    // neighbours are shifted down by picHeight.
                     int[] p = { -((numY - 1) * numX) - 1, -((numY - 1) * numX), -((numY - 1) * numX) + 1, -numX - 1, -numX, -numX + 1, -1, 0, 1 };
                     for (int e = 0; e < p.Length; e++)
                     {
@@ -295,7 +295,7 @@ namespace AlvoZa
                         {
                             if (m != -1)
                             {
-                                int d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y - picHeight);
+                                int d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y + picHeight);
                                 if (e == 0 || e == 1 || e == 2)
                                 {
                                     if (d > 0)
@@ -325,12 +325,12 @@ namespace AlvoZa
                         {
                             if (m != -1)
                             {
-                                int d = teilchen[i].IsInR(teilchen[m].X + picWidth, teilchen[m].Y - picHeight);
+                                int d = teilchen[i].IsInR(teilchen[m].X + picWidth, teilchen[m].Y + picHeight);
                                 if (e == 0 && d > 0)
                                 {
                                     HilfAvg(i, m, d);
                                 }
-                                d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y - picHeight);
+                                d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y + picHeight);
                                 if (e == 1 || e == 2)
                                 {
                                     if (d > 0)
@@ -406,12 +406,12 @@ namespace AlvoZa
                                         HilfAvg(i, m, d);
                                     }
                                 }
-                                d = teilchen[i].IsInR(teilchen[m].X + picWidth, teilchen[m].Y + picHeight);
+                                d = teilchen[i].IsInR(teilchen[m].X + picWidth, teilchen[m].Y - picHeight);
                                 if (e == 6 && d > 0)
                                 {
                                     HilfAvg(i, m, d);
                                 }
-                                d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y + picHeight);
+                                d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y - picHeight);
                                 if (e == 7 || e == 8)
                                 {
                                     if (d > 0)
@@ -440,7 +440,7 @@ namespace AlvoZa
                         {
                             if (m != -1)
                             {
-                                int d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y + picHeight);
+                                int d = teilchen[i].IsInR(teilchen[m].X, teilchen[m].Y - picHeight);
                                 if (e == 6 || e == 7 || e == 8)
                                 {
                                     if (d > 0)

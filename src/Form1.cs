@@ -42,6 +42,8 @@ namespace AlvoZa
             pic.Height = tabSimulation.ClientSize.Height;
 
             InitializeSimulation();
+            // Selecting the preset above flipped the flag through ValuesChanged; no run has begun.
+            simIsRunning = false;
         }
 
         private void InitializeSimulation()
@@ -79,8 +81,8 @@ namespace AlvoZa
             // panel with a 30 pixel gap.
             while (picPreview.Width > (tabControl.ClientSize.Width - (pnlSettings.Location.X + numTf.Location.X + numTf.Width) - 30))
             {
-                picPreview.Width = (int)(pic.Width / f);
                 f += 0.05f;
+                picPreview.Width = (int)(pic.Width / f);
             }
 
             // The height uses the same factor as the width, so the preview keeps the aspect ratio
@@ -392,6 +394,12 @@ namespace AlvoZa
 
         private void Form1_Resize(object sender, EventArgs e)
         {
+            // Under Mono the form scales during InitializeComponent, before a preset is selected.
+            if (cmbPresets.SelectedItem == null)
+            {
+                return;
+            }
+
             tabControl.Width = ClientSize.Width;
             tabControl.Height = ClientSize.Height;
 
