@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using AlvoZa;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
