@@ -75,15 +75,18 @@ namespace AlvoZa
         {
             float f = 1;
 
-            picPreview.Width = pic.Width;
+            int width = pic.Width;
 
             // The scale factor grows in steps of 0.05 until the preview fits right of the settings
             // panel with a 30 pixel gap.
-            while (picPreview.Width > (tabControl.ClientSize.Width - (pnlSettings.Location.X + numTf.Location.X + numTf.Width) - 30))
+            while (width > (tabControl.ClientSize.Width - (pnlSettings.Location.X + numTf.Location.X + numTf.Width) - 30))
             {
                 f += 0.05f;
-                picPreview.Width = (int)(pic.Width / f);
+                width = (int)(pic.Width / f);
             }
+            // Set once: under Mono each set is a window resize, and stale ones replayed later
+            // would start a new blank bitmap in picPreview_Resize.
+            picPreview.Width = width;
 
             // The height uses the same factor as the width, so the preview keeps the aspect ratio
             // of the simulation area.

@@ -54,6 +54,21 @@ namespace AlvoZa.Tests
             return Math.Sqrt(e.Vx * e.Vx + e.Vy * e.Vy);
         }
 
+        private static int DarkPixels(Bitmap bitmap)
+        {
+            int dark = 0;
+            for (int x = 0; x < bitmap.Width; x++)
+            {
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    // A new bitmap is transparent black, so only opaque pixels count.
+                    Color c = bitmap.GetPixel(x, y);
+                    dark += c.A == 255 && c.GetBrightness() < 0.5 ? 1 : 0;
+                }
+            }
+            return dark;
+        }
+
         [Fact]
         public void StartShowsSettingsTabWithDefaultPreviewAndHelpResources()
         {
@@ -64,16 +79,7 @@ namespace AlvoZa.Tests
                 Assert.True(Field<RadioButton>(form, "radVicsek").Checked);
                 Assert.Equal(500, Field<Element[]>(form, "teilchen").Length);
 
-                Bitmap preview = Field<Bitmap>(form, "bmpPreview");
-                int dark = 0;
-                for (int x = 0; x < preview.Width; x++)
-                {
-                    for (int y = 0; y < preview.Height; y++)
-                    {
-                        dark += preview.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
-                    }
-                }
-                Assert.True(dark > 500, "the preview shows the elements");
+                Assert.True(DarkPixels(Field<Bitmap>(form, "bmpPreview")) > 500, "the preview shows the elements");
 
                 foreach (string name in new[] { "txtHelp", "txtHelpVicsek", "txtHelpBoids" })
                 {
@@ -154,6 +160,22 @@ namespace AlvoZa.Tests
                 Assert.False(Field<NumericUpDown>(form, "numRb").Visible);
                 Assert.Equal(20, Field<NumericUpDown>(form, "numRa").Value);
                 Assert.False(Field<CheckBox>(form, "chkPredator").Checked);
+            }
+        }
+
+        [Fact]
+        public void PreviewKeepsTheElementsOnceTheWindowHasHandledAChange()
+        {
+            using (Form1 form = Open())
+            {
+                Field<RadioButton>(form, "radBoids").Checked = true;
+                Field<CheckBox>(form, "chkPredator").Checked = true;
+                for (int i = 0; i < 50; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.True(DarkPixels(Field<Bitmap>(form, "bmpPreview")) > 500, "the preview shows the elements");
             }
         }
 
