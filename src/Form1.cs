@@ -42,8 +42,6 @@ namespace AlvoZa
             pic.Height = tabSimulation.ClientSize.Height;
 
             InitializeSimulation();
-            // Selecting the preset above flipped the flag through ValuesChanged; no run has begun.
-            simIsRunning = false;
         }
 
         private void InitializeSimulation()
@@ -94,8 +92,8 @@ namespace AlvoZa
             picPreview.Location = new Point(pnlSettings.Location.X + numTf.Location.X + numTf.Width + 20, pnlSettings.Location.Y);
             lblPreview.Location = new Point(picPreview.Location.X, picPreview.Location.Y - 25);
 
-            Brush b = new SolidBrush(Color.Black);
-            Pen p = new Pen(Color.Black, 1);
+            Brush b = Brushes.Black;
+            Pen p = Pens.Black;
             float x;
             float y;
             float r = 2;
@@ -120,8 +118,8 @@ namespace AlvoZa
                 {
                     //Erstes Teilchen nocheinmal zentral zeichnen, um Radien zu verdeutlichen
                     r = 3;
-                    b = new SolidBrush(Color.Blue);
-                    p = new Pen(Color.Blue, 1);
+                    b = Brushes.Blue;
+                    p = Pens.Blue;
 
                     v.FillEllipse(b, x - r, y - r, 2 * r, 2 * r);
                     v.DrawEllipse(p, x - radiusAlign, y - radiusAlign, 2 * radiusAlign, 2 * radiusAlign);
@@ -134,8 +132,8 @@ namespace AlvoZa
                     r = 2;
                     firstBoidPainted = true;
 
-                    b = new SolidBrush(Color.Black);
-                    p = new Pen(Color.Black, 1);
+                    b = Brushes.Black;
+                    p = Pens.Black;
                 }
             }
 
@@ -149,8 +147,8 @@ namespace AlvoZa
             //Teilchen und Umgebung zeichnen (nur, wenn aktiv)
             if (chkPredator.Checked)
             {
-                p = new Pen(Color.Red, 1);
-                b = new SolidBrush(Color.Red);
+                p = Pens.Red;
+                b = Brushes.Red;
                 r = 4;
                 radiusSepa = (float)Convert.ToInt16(numRp.Value) / (float)f;
 
@@ -227,9 +225,7 @@ namespace AlvoZa
 
         private void ValuesChanged()
         {
-            // Flips the running flag on every value change. The start button then rebuilds the
-            // elements when the flag is set.
-            simIsRunning = !simIsRunning;
+            // The elements are rebuilt at once, so the running flag stays as Start and Pause set it.
             InitializeSimulation();
         }
 
@@ -253,7 +249,9 @@ namespace AlvoZa
                 // equal, because the two speed handlers push them apart.
                 double f = (((255 / (teilchen[i].MaxVelocity - teilchen[i].MinVelocity)) * (teilchen[i].Velocity - teilchen[i].MinVelocity)));
                 // The arrow head grows with the element's speed.
-                pen.CustomEndCap = new AdjustableArrowCap((int)teilchen[i].Velocity, (int)teilchen[i].Velocity);
+                AdjustableArrowCap cap = new AdjustableArrowCap((int)teilchen[i].Velocity, (int)teilchen[i].Velocity);
+                pen.CustomEndCap = cap;
+                cap.Dispose();
 
                 if (radBoids.Checked)
                 {
@@ -275,10 +273,15 @@ namespace AlvoZa
                 }
                 else
                 {
-                    raubPen.CustomEndCap = new AdjustableArrowCap(3, 3);
+                    AdjustableArrowCap cap = new AdjustableArrowCap(3, 3);
+                    raubPen.CustomEndCap = cap;
+                    cap.Dispose();
                     z.DrawLine(raubPen, (float)(raubTeilchen.X - (raubTeilchen.Vx * 3)), (float)(raubTeilchen.Y - (raubTeilchen.Vy * 3)), (float)raubTeilchen.X, (float)raubTeilchen.Y);
                 }
             }
+
+            raubPen.Dispose();
+            pen.Dispose();
 
             //Auf Control pic neu zeichnen
             pic.Invalidate();
@@ -289,7 +292,7 @@ namespace AlvoZa
         {
             tabControl.SelectedIndex = 1;
 
-            //Simulation von vorne beginnen, wenn Werte geändert wurden
+            //Simulation von vorne beginnen, wenn sie bereits läuft
             if (simIsRunning == true)
             {
                 // Rebuilds the elements from the current settings before a new Calculation takes
@@ -322,6 +325,8 @@ namespace AlvoZa
             //Abfrage für Minimierung nach Resize
             if (pic.ClientSize.Width != 0 && pic.ClientSize.Height != 0)
             {
+                z?.Dispose();
+                bmp?.Dispose();
                 bmp = new Bitmap(pic.ClientSize.Width, pic.ClientSize.Height);
                 z = Graphics.FromImage(bmp);
                 PaintElements();
@@ -443,6 +448,8 @@ namespace AlvoZa
 
         private void picPreview_Resize(object sender, EventArgs e) //Wenn auf Control picPreview geändert
         {
+            v?.Dispose();
+            bmpPreview?.Dispose();
             bmpPreview = new Bitmap(picPreview.ClientSize.Width, picPreview.ClientSize.Height);
             v = Graphics.FromImage(bmpPreview);
         }
@@ -640,11 +647,10 @@ namespace AlvoZa
                 numPf.Value = 0;
             }
 
-            // The predator radius is raised to at least the alignment radius; if the two are then
-            // equal, its handler raises it by one more.
+            // The predator radius is raised above the alignment radius.
             if (numRp.Value <= numRa.Value)
             {
-                numRp.Value = numRa.Value;
+                numRp.Value = numRa.Value + 1;
             }
 
             ValuesChanged();

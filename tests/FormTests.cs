@@ -353,6 +353,13 @@ namespace AlvoZa.Tests
                 PictureBox pic = Field<PictureBox>(form, "pic");
                 Assert.Equal(Field<TabPage>(form, "tabSimulation").ClientSize, pic.Size);
                 Assert.NotSame(before, Field<Element[]>(form, "teilchen"));
+
+                // A setting changed during a run leaves it running, so a resize then only redraws.
+                StartFixed(form, 10);
+                Field<NumericUpDown>(form, "numN").Value = 100;
+                Element[] during = Field<Element[]>(form, "teilchen");
+                form.ClientSize = new Size(form.ClientSize.Width - 100, form.ClientSize.Height - 50);
+                Assert.Same(during, Field<Element[]>(form, "teilchen"));
             }
         }
     }
