@@ -30,7 +30,7 @@ namespace AlvoZa
             this.lblFPS = new System.Windows.Forms.Label();
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabSettings = new System.Windows.Forms.TabPage();
-            this.button2 = new System.Windows.Forms.Button();
+            this.btnPause = new System.Windows.Forms.Button();
             this.btnStart = new System.Windows.Forms.Button();
             this.lblPreview = new System.Windows.Forms.Label();
             this.picPreview = new System.Windows.Forms.PictureBox();
@@ -243,7 +243,7 @@ namespace AlvoZa
             // tabSettings
             // 
             this.tabSettings.BackColor = System.Drawing.Color.Transparent;
-            this.tabSettings.Controls.Add(this.button2);
+            this.tabSettings.Controls.Add(this.btnPause);
             this.tabSettings.Controls.Add(this.btnStart);
             this.tabSettings.Controls.Add(this.lblPreview);
             this.tabSettings.Controls.Add(this.picPreview);
@@ -267,19 +267,19 @@ namespace AlvoZa
             this.tabSettings.TabIndex = 1;
             this.tabSettings.Text = "Settings";
             // 
-            // button2
+            // btnPause
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.FlatAppearance.BorderSize = 0;
-            this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button2.Font = new System.Drawing.Font("Consolas", 25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
-            this.button2.Location = new System.Drawing.Point(677, 18);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(227, 123);
-            this.button2.TabIndex = 48;
-            this.button2.Text = "&Pause";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.btnPause_Click);
+            this.btnPause.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnPause.FlatAppearance.BorderSize = 0;
+            this.btnPause.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnPause.Font = new System.Drawing.Font("Consolas", 25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+            this.btnPause.Location = new System.Drawing.Point(677, 18);
+            this.btnPause.Name = "btnPause";
+            this.btnPause.Size = new System.Drawing.Size(227, 123);
+            this.btnPause.TabIndex = 48;
+            this.btnPause.Text = "&Pause";
+            this.btnPause.UseVisualStyleBackColor = true;
+            this.btnPause.Click += new System.EventHandler(this.btnPause_Click);
             // 
             // btnStart
             // 
@@ -960,7 +960,7 @@ namespace AlvoZa
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel pnlSettings;
         private System.Windows.Forms.Button btnStart;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnPause;
         private System.Windows.Forms.TabPage tabHelp;
         private System.Windows.Forms.PictureBox picHelp;
         private System.Windows.Forms.PictureBox picHelpVicsek;
