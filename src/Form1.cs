@@ -349,11 +349,11 @@ namespace AlvoZa
         {
             // The alignment radius of the first element sets the grid cell size, so the array must
             // hold at least one element here; the element count control never goes below 5.
-            int distSq = teilchen[0].RadiusAlign;
+            int cellSize = teilchen[0].RadiusAlign;
             // Integer division rounds the cell count down, so each cell is at least one alignment
             // radius wide. Example: width 1155, radius 20 gives 57 cells.
-            int anzBoxenX = pic.ClientSize.Width / distSq;
-            int anzBoxenY = pic.ClientSize.Height / distSq;
+            int anzBoxenX = pic.ClientSize.Width / cellSize;
+            int anzBoxenY = pic.ClientSize.Height / cellSize;
 
             // Spreads the leftover pixels over the cells. Example: 1155 / 57 gives cells about
             // 20.26 pixels wide.
