@@ -49,14 +49,14 @@ namespace AlvoZa
             Initialize init = new Initialize();
             // The Boids model starts elements at the minimum speed, while the Vicsek model uses
             // its own fixed speed.
-            double velocity = Convert.ToInt32(numMinV.Value);
+            int velocity = Convert.ToInt32(numMinV.Value);
 
             if (radVicsek.Checked)
             {
                 velocity = Convert.ToInt32(numV.Value);
             }
 
-            teilchen = init.InitializeElements(Convert.ToInt32(numN.Value), cmbPresets.SelectedItem.ToString(), pic.ClientSize.Width, pic.ClientSize.Height, (int)velocity, Convert.ToInt32(numStoerung.Value), Convert.ToInt32(numRa.Value), Convert.ToInt32(numRb.Value), Convert.ToInt32(numRp.Value), Convert.ToInt32(numAf.Value), Convert.ToInt32(numMf.Value), Convert.ToInt32(numCf.Value), Convert.ToInt32(numTf.Value), Convert.ToInt32(numPf.Value), Convert.ToInt32(numMaxV.Value), Convert.ToInt32(numMinV.Value), Convert.ToInt32(numMargin.Value), r);
+            teilchen = init.InitializeElements(Convert.ToInt32(numN.Value), cmbPresets.SelectedItem.ToString(), pic.ClientSize.Width, pic.ClientSize.Height, velocity, Convert.ToInt32(numStoerung.Value), Convert.ToInt32(numRa.Value), Convert.ToInt32(numRb.Value), Convert.ToInt32(numRp.Value), Convert.ToInt32(numAf.Value), Convert.ToInt32(numMf.Value), Convert.ToInt32(numCf.Value), Convert.ToInt32(numTf.Value), Convert.ToInt32(numPf.Value), Convert.ToInt32(numMaxV.Value), Convert.ToInt32(numMinV.Value), Convert.ToInt32(numMargin.Value), r);
 
             if (chkPredator.Checked)
             {
@@ -99,8 +99,8 @@ namespace AlvoZa
             float r = 2;
             // Radii are scaled by the same factor as the positions, so the circles match the
             // preview scale.
-            float radiusAlign = (float)Convert.ToInt32(numRa.Value) / f;
-            float radiusSepa = (float)Convert.ToInt32(numRb.Value) / f;
+            float radiusAlign = Convert.ToInt32(numRa.Value) / f;
+            float radiusSepa = Convert.ToInt32(numRb.Value) / f;
             v.Clear(picPreview.BackColor);
             bool firstBoidPainted = false;
 
@@ -140,7 +140,7 @@ namespace AlvoZa
             //Randbereich zeichnen (nur wenn Boids aktiv)
             if (radBoids.Checked)
             {
-                float margin = (float)Convert.ToInt32(numMargin.Value) / f;
+                float margin = Convert.ToInt32(numMargin.Value) / f;
                 v.DrawRectangle(p, margin, margin, picPreview.ClientSize.Width - margin * 2, picPreview.ClientSize.Height - margin * 2);
             }
 
@@ -150,7 +150,7 @@ namespace AlvoZa
                 p = Pens.Red;
                 b = Brushes.Red;
                 r = 4;
-                radiusSepa = (float)Convert.ToInt16(numRp.Value) / (float)f;
+                radiusSepa = Convert.ToInt16(numRp.Value) / f;
 
                 // The preview shows the predator at two thirds of the size as an illustration; the
                 // real predator starts in the centre.
@@ -247,7 +247,7 @@ namespace AlvoZa
                 // Maps the speed range linearly onto 0..255 for the red and blue colour parts.
                 // Example: min 3, max 6 gives 85 per unit of speed. Max and min can never be
                 // equal, because the two speed handlers push them apart.
-                double f = (((255 / (teilchen[i].MaxVelocity - teilchen[i].MinVelocity)) * (teilchen[i].Velocity - teilchen[i].MinVelocity)));
+                double f = (255 / (teilchen[i].MaxVelocity - teilchen[i].MinVelocity)) * (teilchen[i].Velocity - teilchen[i].MinVelocity);
                 // The arrow head grows with the element's speed.
                 AdjustableArrowCap cap = new AdjustableArrowCap((int)teilchen[i].Velocity, (int)teilchen[i].Velocity);
                 pen.CustomEndCap = cap;
@@ -357,8 +357,8 @@ namespace AlvoZa
 
             // Spreads the leftover pixels over the cells. Example: 1155 / 57 gives cells about
             // 20.26 pixels wide.
-            double boxWidth = (double)pic.ClientSize.Width / (double)anzBoxenX;
-            double boxHeight = (double)pic.ClientSize.Height / (double)anzBoxenY;
+            double boxWidth = (double)pic.ClientSize.Width / anzBoxenX;
+            double boxHeight = (double)pic.ClientSize.Height / anzBoxenY;
 
             List<int[]> grid = calculateHandler.InitializeGrid(boxWidth, boxHeight, anzBoxenX, anzBoxenY);
             
