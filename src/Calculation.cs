@@ -140,7 +140,6 @@ namespace AlvoZa
                     teilchen[i].N += 1;
                 }
             }
-            return;
         }
 
         /// <summary>
@@ -809,7 +808,6 @@ namespace AlvoZa
                 {
                     teilchen[i].UpdateVicsek(time, picWidth, picHeight);
                 });
-                return;
             }
             else if (boids)
             {
@@ -819,7 +817,6 @@ namespace AlvoZa
                     // raubTeilchen must not be null in Boids mode.
                     teilchen[i].UpdateBoids(time, picWidth, picHeight, raubTeilchen.X, raubTeilchen.Y);
                 });
-                return;
             }
         }
 
@@ -843,7 +840,6 @@ namespace AlvoZa
             {
                 picWidth = value.Width;
                 picHeight = value.Height;
-                return;
             }
         }
 
@@ -855,7 +851,6 @@ namespace AlvoZa
             set
             {
                 mouse = value;
-                return;
             }
         }
 
